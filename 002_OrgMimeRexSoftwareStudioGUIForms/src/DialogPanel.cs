@@ -126,7 +126,7 @@ namespace Org.MimeRex.SoftwareStudio.GUI.Forms
 		}
 		public DialogPanel()
 		{
-			this.ok=new System.Windows.Forms.Button();
+			this.ok=new Button();
 			this.ok.Text="&Ok";
 			this.ok.TabIndex=1;
 			// Both fonts are created here so OnPaint never draws with a null font when the
