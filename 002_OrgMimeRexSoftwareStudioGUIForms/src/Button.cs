@@ -287,7 +287,7 @@ namespace Org.MimeRex.SoftwareStudio.GUI.Forms
                     else
                         imageHeight = ClientRectangle.Height;
                     e.Graphics.DrawImage( Image,
-                        new Rectangle( 0, 0, Image.Width, Image.Height ),
+                        new Rectangle( 0, 0, imageWidth, imageHeight ),
                         0, 0, imageWidth, imageHeight, GraphicsUnit.Pixel );
                 }
                 // The border is drawn after the image, so an image placed at the origin never
