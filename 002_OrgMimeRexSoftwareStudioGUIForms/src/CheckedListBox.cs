@@ -19,6 +19,8 @@ namespace Org.MimeRex.SoftwareStudio.GUI.Forms
         /// </summary>
         [DllImport( "user32.dll" )]
         private static extern IntPtr GetWindowDC( IntPtr hWnd );
+        [DllImport( "user32.dll" )]
+        private static extern int ReleaseDC( IntPtr hWnd, IntPtr hDC );
         /// <summary>
         /// Border color for CheckedListBox
         /// </summary>
@@ -35,7 +37,8 @@ namespace Org.MimeRex.SoftwareStudio.GUI.Forms
             if ( m.Msg == 0x85 )
             {
                 //redraws the borders of the window using pre-set colors
-                Graphics g = Graphics.FromHdc( GetWindowDC( this.Handle ) );
+                IntPtr hdc = GetWindowDC( this.Handle );
+                Graphics g = Graphics.FromHdc( hdc );
                 Pen borderPen = new Pen( borderColor );
                 Pen basicPen = new Pen( this.BackColor );
                 // The outer line is the custom border; the inner rectangle in BackColor covers the
@@ -44,6 +47,8 @@ namespace Org.MimeRex.SoftwareStudio.GUI.Forms
                 g.DrawRectangle( basicPen, 1, 1, Width - 3, Height - 3 );
                 borderPen.Dispose();
                 basicPen.Dispose();
+                g.Dispose();
+                ReleaseDC( this.Handle, hdc );
             }
         }
 
@@ -53,13 +58,16 @@ namespace Org.MimeRex.SoftwareStudio.GUI.Forms
             // non-client paint.
             base.OnResize( e );
             //redraws the borders of the window using pre-set colors
-            Graphics g = Graphics.FromHdc( GetWindowDC( this.Handle ) );
+            IntPtr hdc = GetWindowDC( this.Handle );
+            Graphics g = Graphics.FromHdc( hdc );
             Pen borderPen = new Pen( borderColor );
             Pen basicPen = new Pen( this.BackColor );
             g.DrawRectangle( borderPen, 0, 0, Width - 1, Height - 1 );
             g.DrawRectangle( basicPen, 1, 1, Width - 3, Height - 3 );
             borderPen.Dispose();
             basicPen.Dispose();
+            g.Dispose();
+            ReleaseDC( this.Handle, hdc );
         }
     }
 }

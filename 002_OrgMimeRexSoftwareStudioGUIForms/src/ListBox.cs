@@ -14,6 +14,8 @@ namespace Org.MimeRex.SoftwareStudio.GUI.Forms
 
 		[DllImport("user32.dll")]
 		private static extern IntPtr GetWindowDC(IntPtr hWnd);
+		[DllImport("user32.dll")]
+		private static extern int ReleaseDC(IntPtr hWnd, IntPtr hDC);
 		
 		protected override void WndProc(ref Message m)
 		{
@@ -22,7 +24,8 @@ namespace Org.MimeRex.SoftwareStudio.GUI.Forms
 			base.WndProc (ref m);
 			if (m.Msg==0x85)//non client paint message WM_NCPAINT
 			{
-				Graphics g=Graphics.FromHdc(GetWindowDC(this.Handle));
+				IntPtr hdc=GetWindowDC(this.Handle);
+				Graphics g=Graphics.FromHdc(hdc);
 				Pen p1=new Pen(borderColor);
 				Pen p2=new Pen(this.BackColor);
 				// The outer rectangle takes the border color, and the inner one uses BackColor to
@@ -31,6 +34,8 @@ namespace Org.MimeRex.SoftwareStudio.GUI.Forms
 				g.DrawRectangle(p2,1,1,this.Width-3,this.Height-3);
 				p1.Dispose();
 				p2.Dispose();
+				g.Dispose();
+				ReleaseDC(this.Handle,hdc);
 			}
 		}
 
@@ -39,13 +44,16 @@ namespace Org.MimeRex.SoftwareStudio.GUI.Forms
 			base.OnResize (e);
 			// The border is also redrawn on resize, because the new window edges change where it
 			// must be drawn.
-			Graphics g=Graphics.FromHdc(GetWindowDC(this.Handle));
+			IntPtr hdc=GetWindowDC(this.Handle);
+			Graphics g=Graphics.FromHdc(hdc);
 			Pen p1=new Pen(borderColor);
 			Pen p2=new Pen(this.BackColor);
 			g.DrawRectangle(p1,0,0,this.Width-1,this.Height-1);
 			g.DrawRectangle(p2,1,1,this.Width-3,this.Height-3);
 			p1.Dispose();
 			p2.Dispose();
+			g.Dispose();
+			ReleaseDC(this.Handle,hdc);
 		}
 	}
 }

@@ -18,6 +18,8 @@ namespace Org.MimeRex.SoftwareStudio.GUI.Forms
 		public static Color borderColor=Color.FromArgb(165,172,178);
 		[DllImport("user32.dll")]		
 		private static extern IntPtr GetWindowDC(IntPtr hWnd);
+		[DllImport("user32.dll")]
+		private static extern int ReleaseDC(IntPtr hWnd, IntPtr hDC);
 		
 		protected override void WndProc(ref Message m)
 		{
@@ -25,7 +27,8 @@ namespace Org.MimeRex.SoftwareStudio.GUI.Forms
 			base.WndProc (ref m);
 			if (m.Msg==0x85)//non client paint message WM_NCPAINT
 			{
-				Graphics g=Graphics.FromHdc(GetWindowDC(this.Handle));
+				IntPtr hdc=GetWindowDC(this.Handle);
+				Graphics g=Graphics.FromHdc(hdc);
 				Pen p1=new Pen(borderColor);
 				Pen p2=new Pen(this.BackColor);
 				// The outer line sits at Width-1 and Height-1 because a 1-pixel pen draws on the
@@ -34,6 +37,8 @@ namespace Org.MimeRex.SoftwareStudio.GUI.Forms
 				g.DrawRectangle(p2,1,1,this.Width-3,this.Height-3);
 				p1.Dispose();
 				p2.Dispose();
+				g.Dispose();
+				ReleaseDC(this.Handle,hdc);
 			}
 		}
 
@@ -41,13 +46,16 @@ namespace Org.MimeRex.SoftwareStudio.GUI.Forms
 		{
 			base.OnResize (e);
 			// Repainted on resize because the window DC edges move with the size.
-			Graphics g=Graphics.FromHdc(GetWindowDC(this.Handle));
+			IntPtr hdc=GetWindowDC(this.Handle);
+			Graphics g=Graphics.FromHdc(hdc);
 			Pen p1=new Pen(borderColor);
 			Pen p2=new Pen(this.BackColor);
 			g.DrawRectangle(p1,0,0,this.Width-1,this.Height-1);
 			g.DrawRectangle(p2,1,1,this.Width-3,this.Height-3);
 			p1.Dispose();
 			p2.Dispose();
+			g.Dispose();
+			ReleaseDC(this.Handle,hdc);
 		}
 		protected override void OnPaint(PaintEventArgs e)
 		{
