@@ -23,6 +23,8 @@ namespace Org.MimeRex.SoftwareStudio.GUI.Forms
 
 		[DllImport("user32.dll", EntryPoint = "GetWindowDC")]
 		private static extern IntPtr GetWindowDC(IntPtr hWnd);
+		[DllImport("user32.dll", EntryPoint = "ReleaseDC")]
+		private static extern int ReleaseDC(IntPtr hWnd, IntPtr hDC);
         
 		/// <summary>
 		/// Lets the base control paint first, then draws the flat frame and the arrow button over
@@ -37,7 +39,8 @@ namespace Org.MimeRex.SoftwareStudio.GUI.Forms
 			{
 				// GetWindowDC covers the whole window, so (0,0) is the outer edge rather than the
 				// client area.
-				Graphics g = Graphics.FromHdc (GetWindowDC(this.Handle));
+				IntPtr hdc = GetWindowDC(this.Handle);
+				Graphics g = Graphics.FromHdc (hdc);
 				Pen borderPen = new Pen(borderColor);
 				Pen colorPen = new Pen(this.BackColor);
 				g.DrawRectangle(borderPen, 0,0, this.Width - 1, this.Height - 1);
@@ -47,6 +50,8 @@ namespace Org.MimeRex.SoftwareStudio.GUI.Forms
 				borderPen.Dispose();
 				colorPen.Dispose();
 				DrawNormalState (g);
+				g.Dispose();
+				ReleaseDC(this.Handle, hdc);
 			}
 		}
 
@@ -58,18 +63,25 @@ namespace Org.MimeRex.SoftwareStudio.GUI.Forms
 		protected override void OnResize(EventArgs e)
 		{
 			base.OnResize(e);
-			Graphics g = Graphics.FromHdc (GetWindowDC(this.Handle));
+			IntPtr hdc = GetWindowDC(this.Handle);
+			Graphics g = Graphics.FromHdc (hdc);
 			Pen borderPen = new Pen(borderColor);
 			Pen colorPen = new Pen(this.BackColor);
 			g.DrawRectangle(borderPen, 0,0, this.Width - 1, this.Height - 1);
 			g.DrawRectangle(colorPen, 1,1, this.Width - 3, this.Height - 3);
 			borderPen.Dispose();
 			colorPen.Dispose();
+			g.Dispose();
+			ReleaseDC(this.Handle, hdc);
 		}
 
 
 		private void DrawNormalState(Graphics g)
 		{
+			// A gradient brush cannot be made over an empty ClientRectangle, so a combo box sized
+			// to zero width draws no button.
+			if (this.ClientRectangle.Width == 0 || this.ClientRectangle.Height == 0)
+				return;
 			// The button takes the rightmost 20 pixels, inset one pixel top and bottom, with
 			// corner radius 3.
 			GraphicsPath path = PaintHelper.GetRoundedRectangle(this.Width - 20, 1, 19, this.Height - 2, 3);
@@ -88,11 +100,14 @@ namespace Org.MimeRex.SoftwareStudio.GUI.Forms
 			g.DrawLine(highColorPen, new Point(this.Width - 19, 3), new Point(this.Width - 19, this.Height - 4));
 			g.DrawLine(highColorPen, new Point(this.Width - 3, 3), new Point(this.Width - 3, this.Height - 4));
 			g.DrawLine(borderDarkColorPen, new Point(this.Width - 18, this.Height - 3), new Point(this.Width - 4, this.Height - 3));
-			// These three strokes sit at fixed y 7 to 12, so the arrow does not move with the
-			// control's height.
+			// These strokes, three for each arm of the V, sit at fixed y 7 to 12, so the arrow does
+			// not move with the control's height.
 			g.DrawLine(arrowPen, new Point(this.Width - 16, 7), new Point(this.Width - 12, 11));
 			g.DrawLine(arrowPen, new Point(this.Width - 16, 8), new Point(this.Width - 12, 12));
 			g.DrawLine(arrowPen, new Point(this.Width - 15, 7), new Point(this.Width - 11, 11));
+			g.DrawLine(arrowPen, new Point(this.Width - 7, 7), new Point(this.Width - 11, 11));
+			g.DrawLine(arrowPen, new Point(this.Width - 7, 8), new Point(this.Width - 11, 12));
+			g.DrawLine(arrowPen, new Point(this.Width - 8, 7), new Point(this.Width - 12, 11));
 
 			linearBrush.Dispose();
 			r.Dispose();
@@ -100,6 +115,7 @@ namespace Org.MimeRex.SoftwareStudio.GUI.Forms
 			highColorPen.Dispose();
 			borderDarkColorPen.Dispose();
 			buttonBorderNormalPen.Dispose();
+			arrowPen.Dispose();
 		}
 	}
 }
