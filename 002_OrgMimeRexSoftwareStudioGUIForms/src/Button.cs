@@ -212,6 +212,8 @@ namespace Org.MimeRex.SoftwareStudio.GUI.Forms
             gradientBrush.Dispose();
             region.Dispose();
             outPath.Dispose();
+            path.Dispose();
+            borderPen.Dispose();
         }
         /// <summary>
         /// Draws the disabled button gradient by creating a bigger visible area
@@ -239,8 +241,14 @@ namespace Org.MimeRex.SoftwareStudio.GUI.Forms
             // The whole client area is painted first, so any transparency outside the rounded
             // corners shows the parent or BackColor and not leftovers from an earlier frame.
             base.OnPaintBackground( e );
+            // A gradient brush cannot be made over an empty ClientRectangle, so a button sized to
+            // zero width or height paints nothing more.
+            if ( ClientRectangle.Width == 0 || ClientRectangle.Height == 0 )
+                return;
             SuspendLayout();
-            e.Graphics.FillRectangle( new SolidBrush( BackColor ), ClientRectangle );
+            SolidBrush backBrush = new SolidBrush( BackColor );
+            e.Graphics.FillRectangle( backBrush, ClientRectangle );
+            backBrush.Dispose();
             
             // Hover, pressed and focus looks are drawn only while enabled; a disabled button
             // always gets the flat disabled look, whatever its last state was.
@@ -292,7 +300,8 @@ namespace Org.MimeRex.SoftwareStudio.GUI.Forms
                 }
                 // The border is drawn after the image, so an image placed at the origin never
                 // covers the rounded outline.
-                e.Graphics.DrawPath( new Pen( borderColor ), path );
+                Pen borderPen = new Pen( borderColor );
+                e.Graphics.DrawPath( borderPen, path );
 
                 //sets up the aligning for the text
                 StringFormat format = new StringFormat();
@@ -326,6 +335,7 @@ namespace Org.MimeRex.SoftwareStudio.GUI.Forms
 
                 format.Dispose();
                 path.Dispose();
+                borderPen.Dispose();
 
             }
             else
@@ -337,7 +347,8 @@ namespace Org.MimeRex.SoftwareStudio.GUI.Forms
                 // ControlText.
                 Font font = (Font)Font.Clone();
                 SolidBrush brush = new SolidBrush( disabledTextColor );
-                e.Graphics.DrawPath( new Pen( borderDisabledColor ), path );
+                Pen borderPen = new Pen( borderDisabledColor );
+                e.Graphics.DrawPath( borderPen, path );
 
                 StringFormat format = new StringFormat();
                 format.HotkeyPrefix = System.Drawing.Text.HotkeyPrefix.Show;
@@ -364,6 +375,9 @@ namespace Org.MimeRex.SoftwareStudio.GUI.Forms
 
                 format.Dispose();
                 path.Dispose();
+                font.Dispose();
+                brush.Dispose();
+                borderPen.Dispose();
             }
             ResumeLayout();
         }
