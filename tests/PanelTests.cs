@@ -47,6 +47,42 @@ namespace Tests
         }
 
         [Fact]
+        public void HorizontalPanelTextTakesTheColumnAcrossAndTheRowDown()
+        {
+            Panel panel = new Panel();
+            panel.Size = new Size(400, 200);
+            panel.TextColor = Color.Red;
+            panel.StringDirection = StringDirection.Horizontal;
+            panel.TextAlign = ContentAlignment.BottomLeft;
+            panel.Text = "Panel";
+            Bitmap bitmap = Pixels.Draw(panel);
+            bool bottomLeft = false, topRight = false;
+            for (int x = 0; x < 200; x++)
+                for (int y = 0; y < 100; y++)
+                {
+                    bottomLeft |= bitmap.GetPixel(x, y + 100).ToArgb() == Color.Red.ToArgb();
+                    topRight |= bitmap.GetPixel(x + 200, y).ToArgb() == Color.Red.ToArgb();
+                }
+            Assert.True(bottomLeft);
+            Assert.False(topRight);
+        }
+
+        [Fact]
+        public void GradientControlsSizedToZeroHeightPaintWithoutThrowing()
+        {
+            Panel panel = new Panel();
+            panel.Size = new Size(100, 0);
+            Button button = new Button();
+            button.Size = new Size(75, 0);
+            using (Bitmap bitmap = new Bitmap(10, 10))
+            using (Graphics g = Graphics.FromImage(bitmap))
+            {
+                Pixels.Raise(panel, "OnPaintBackground", new PaintEventArgs(g, Rectangle.Empty));
+                Pixels.Raise(button, "OnPaint", new PaintEventArgs(g, Rectangle.Empty));
+            }
+        }
+
+        [Fact]
         public void PanelIgnoresBackColorAndBorderStyle()
         {
             Panel panel = new Panel();

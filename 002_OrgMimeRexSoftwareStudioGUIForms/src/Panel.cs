@@ -166,8 +166,8 @@ namespace Org.MimeRex.SoftwareStudio.GUI.Forms
 			if (stringDirection==StringDirection.Vertical)
 				sFormat.FormatFlags=StringFormatFlags.DirectionVertical;
 
-			// Alignment follows the row of TextAlign: Top is Near, Middle is Center, and Bottom
-			// falls to Far.
+			// For vertical text Alignment follows the row of TextAlign: Top is Near, Middle is
+			// Center, and Bottom falls to Far.
 			if (textAlign==ContentAlignment.TopCenter || textAlign==ContentAlignment.TopLeft|| textAlign==ContentAlignment.TopRight) 
 					sFormat.Alignment=StringAlignment.Near;
 			else if (textAlign==ContentAlignment.MiddleCenter || textAlign==ContentAlignment.MiddleLeft || textAlign==ContentAlignment.MiddleRight)
@@ -183,6 +183,14 @@ namespace Org.MimeRex.SoftwareStudio.GUI.Forms
 				sFormat.LineAlignment =StringAlignment.Center; 
 			else
 				sFormat.LineAlignment=StringAlignment.Far;
+			// Horizontal text keeps the axes unswapped, so Alignment takes the column and
+			// LineAlignment the row.
+			if (stringDirection==StringDirection.Horizontal)
+			{
+				StringAlignment alignment=sFormat.Alignment;
+				sFormat.Alignment=sFormat.LineAlignment;
+				sFormat.LineAlignment=alignment;
+			}
 
 			e.Graphics.DrawString(this.Text,this.Font,brush1,rect2,sFormat);
 			p.Dispose();
@@ -191,7 +199,9 @@ namespace Org.MimeRex.SoftwareStudio.GUI.Forms
 		protected override void OnPaintBackground(PaintEventArgs pevent)
 		{
 			// Creating a gradient brush over an empty ClientRectangle throws, so a panel sized to
-			// zero width or height cannot paint.
+			// zero width or height paints no background.
+			if (this.ClientRectangle.Width==0 || this.ClientRectangle.Height==0)
+				return;
 			LinearGradientBrush brush1=new LinearGradientBrush(this.ClientRectangle,
 				backgroundHighColor,backgroundLowColor,LinearGradientMode.Vertical);
 			pevent.Graphics.FillRectangle(brush1,this.ClientRectangle);
