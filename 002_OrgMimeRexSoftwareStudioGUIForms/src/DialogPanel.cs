@@ -151,8 +151,10 @@ namespace Org.MimeRex.SoftwareStudio.GUI.Forms
 			ControlPaint.DrawBorder3D(e.Graphics,0,50,Width,2,Border3DStyle.Etched,Border3DSide.Top);
 			ControlPaint.DrawBorder3D(e.Graphics,0,this.Height-37,Width,2,Border3DStyle.Etched,Border3DSide.Bottom);
 
-			e.Graphics.DrawString(title,titleFont,new SolidBrush(Color.Black),5,5,StringFormat.GenericDefault);
-			e.Graphics.DrawString(subTitle,subTitleFont,new SolidBrush(Color.Black),7,25,StringFormat.GenericDefault);
+			SolidBrush textBrush=new SolidBrush(Color.Black);
+			e.Graphics.DrawString(title,titleFont,textBrush,5,5,StringFormat.GenericDefault);
+			e.Graphics.DrawString(subTitle,subTitleFont,textBrush,7,25,StringFormat.GenericDefault);
+			textBrush.Dispose();
 
 			if (titleImage!=null)
 				e.Graphics.DrawImage(titleImage,this.Width-46,5,40,40);

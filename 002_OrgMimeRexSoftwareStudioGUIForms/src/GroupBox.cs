@@ -39,10 +39,12 @@ namespace Org.MimeRex.SoftwareStudio.GUI.Forms
 			GraphicsPath p=PaintHelper.GetRoundedRectangle(0,5,Width,Height-5,3);
 
 			Size textSize=e.Graphics.MeasureString(this.Text,this.Font).ToSize();
-			e.Graphics.DrawPath(new Pen(borderColor),p);
+			Pen borderPen=new Pen(borderColor);
+			e.Graphics.DrawPath(borderPen,p);
 
 			// Filling with BackColor behind the caption erases the border segment under the text.
-			e.Graphics.FillRectangle(new SolidBrush(this.BackColor),7,0,textSize.Width-1,textSize.Height);
+			SolidBrush backBrush=new SolidBrush(this.BackColor);
+			e.Graphics.FillRectangle(backBrush,7,0,textSize.Width-1,textSize.Height);
 			StringFormat sFormat=new StringFormat();
 			// HotkeyPrefix.Show underlines the mnemonic letter instead of drawing a literal '&'.
 			sFormat.HotkeyPrefix =HotkeyPrefix.Show;
@@ -50,6 +52,10 @@ namespace Org.MimeRex.SoftwareStudio.GUI.Forms
 			sFormat.Alignment =StringAlignment.Near;
 			e.Graphics.DrawString(this.Text,this.Font,sb,7,0,sFormat);
 			p.Dispose();
+			sb.Dispose();
+			borderPen.Dispose();
+			backBrush.Dispose();
+			sFormat.Dispose();
 		}
 	}
 }

@@ -182,6 +182,7 @@ namespace Org.MimeRex.SoftwareStudio.GUI.Forms
 				// change between paints.
 				pevent.Graphics.DrawString(this.Text,this.Font,brush1,this.getTextArea(),sf);
 				brush1.Dispose();
+				p1.Dispose();
 				sf.Dispose();
 			}
 			else
